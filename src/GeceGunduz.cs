@@ -37,7 +37,7 @@ public class GeceGunduz : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		GUI.Button(new Rect(6*(Screen.width/8),6*(Screen.height/7),70,20),"saat : ");
+		GUI.Button(new Rect(6*(Screen.width/8),6*(Screen.height/7),70,20),"saat : "+Gece);
 		
 	}
 }

@@ -171,10 +171,10 @@ public class OyunTestleri {
 
 	[Fact]
 	public void GunesDonerVeSaatGeceyiGosterir(){
-		K("kare 50");
+		var ekran=K("kare 50","ekran");
 		var gunes=Bul("Gunes");
 		Assert.Equal(MathF.Sin(MathF.PI/180),gunes.transform.rotation.x,4);
 		Assert.Equal("Gece",RenderSettings.skybox.name);
-		Assert.Equal(gunes.transform.rotation.x+"",gunes.GetComponent<GeceGunduz>().Gece);
+		Assert.Contains("saat : "+gunes.transform.rotation.x,ekran);
 	}
 }
