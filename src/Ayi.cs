@@ -51,11 +51,11 @@ public class Ayi : MonoBehaviour {
 		}
 		
 		
-		float okaydaMi=Vector3.Distance(oyuncu.transform.position,transform.position);
+		float oyuncuyaUzaklik=Vector3.Distance(oyuncu.transform.position,transform.position);
 		
 		// Within Uzaklik the bear faces the player and keeps walking toward them instead of
 		// wandering.
-		if(okaydaMi<=Uzaklik){
+		if(oyuncuyaUzaklik<=Uzaklik){
 			
 			gelis=true;
 			transform.LookAt(oyuncu.transform);

@@ -44,10 +44,10 @@ public class Tavsan : MonoBehaviour {
 		}
 		
 		
-		float okaydaMi=Vector3.Distance(oyuncu.transform.position,transform.position);
+		float oyuncuyaUzaklik=Vector3.Distance(oyuncu.transform.position,transform.position);
 		
 		// Player proximity changes nothing here; the rabbit just wanders.
-		if(okaydaMi<=Uzaklik){
+		if(oyuncuyaUzaklik<=Uzaklik){
 			
 			
 		}
