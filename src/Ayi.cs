@@ -15,7 +15,7 @@ public class Ayi : MonoBehaviour {
 	
 	bool gelis;
 
-	int v;
+	int temasSayaci;
 	
 	int can=5;
 	// Use this for initialization
@@ -95,13 +95,13 @@ public class Ayi : MonoBehaviour {
 	
 	void OnCollisionStay(Collision temas){
 		
-		v++;
+		temasSayaci++;
 		if(temas.gameObject==oyuncu){
 			
 			
-			// v counts every frame of contact with anything, so the 40 damage lands about every 50
-			// contact frames, not exactly 50 frames after touching the player.
-			if(v%50==0){
+			// temasSayaci counts every frame of contact with anything, so the 40 damage lands about
+			// every 50 contact frames, not exactly 50 frames after touching the player.
+			if(temasSayaci%50==0){
 				
 				
 				PlayerCani.can=PlayerCani.can-40;
