@@ -3,7 +3,7 @@ using UnityEngine;
 public class balta : MonoBehaviour {
 	
 	public static bool kesiyo;
-	bool sayac;
+	bool sayiyor;
 	int i;
 	
 	// Use this for initialization
@@ -23,19 +23,19 @@ public class balta : MonoBehaviour {
 			
 			animation.Play("baltaVurusu");
 			kesiyo=true;
-			sayac=true;
+			sayiyor=true;
 			
 			
 		}
 	
-		if(sayac){
+		if(sayiyor){
 		
 			i++;
 		
 			// The swing window lasts 50 frames, so its duration depends on frame rate.
 			if(i==50){
 			
-				sayac=false;
+				sayiyor=false;
 				kesiyo=false;
 				i=0;
 			
