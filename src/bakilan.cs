@@ -74,7 +74,6 @@ public class bakilan : MonoBehaviour {
 					
 					
 					
-					int aa=Random.Range(1,5);
 					
 					if(ekObjeAlan){
 						GameObject b=Instantiate(olusacakEkObje,oluscakObjeNoktalari.position,Quaternion.identity)as GameObject;
